@@ -4,11 +4,11 @@ namespace Shell.NET.SameFilesW
 	{
 		private System.Windows.Forms.Label m_lblFile2;
 		private System.Windows.Forms.Label m_lblFile1;
-		private LR.Windows.Forms.FilenameTextBox m_file2;
-		private LR.Windows.Forms.FilenameTextBox m_file1;
+		private DALDELIO.Windows.Forms.FilenameTextBox m_file2;
+		private DALDELIO.Windows.Forms.FilenameTextBox m_file1;
 
-		public AppForm () : this ((LR.App.AppConfig)null, (LR.App.CmdLineApp)null) {}
-		public AppForm (LR.App.AppConfig config, LR.App.CmdLineApp app) : base(config, app)
+		public AppForm () : this ((DALDELIO.App.AppConfig)null, (DALDELIO.App.CmdLineApp)null) {}
+		public AppForm (DALDELIO.App.AppConfig config, DALDELIO.App.CmdLineApp app) : base(config, app)
 		{
 			InitializeComponent();
 
@@ -29,15 +29,15 @@ namespace Shell.NET.SameFilesW
 			string  strTitle;
 			string  strMsg;
 
-			strTitle = LR.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFilesTitle");
+			strTitle = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFilesTitle");
 
 			if (engine.SameFiles (m_file1.Text, m_file2.Text))
 			{
-				strMsg = LR.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFiles", m_file1.Text, m_file2.Text);
+				strMsg = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFiles", m_file1.Text, m_file2.Text);
 			}
 			else
 			{
-				strMsg = LR.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFiles", m_file1.Text, m_file2.Text);
+				strMsg = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFiles", m_file1.Text, m_file2.Text);
 			}
 
 			System.Windows.Forms.MessageBox.Show (strMsg, strTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -51,8 +51,8 @@ namespace Shell.NET.SameFilesW
 		private void InitializeComponent ()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AppForm));
-			this.m_file2 = new LR.Windows.Forms.FilenameTextBox();
-			this.m_file1 = new LR.Windows.Forms.FilenameTextBox();
+			this.m_file2 = new DALDELIO.Windows.Forms.FilenameTextBox();
+			this.m_file1 = new DALDELIO.Windows.Forms.FilenameTextBox();
 			this.m_lblFile2 = new System.Windows.Forms.Label();
 			this.m_lblFile1 = new System.Windows.Forms.Label();
 			this.m_tabHeader.SuspendLayout();
