@@ -37,7 +37,7 @@ namespace Shell.NET.SameFilesW
 			}
 			else
 			{
-				strMsg = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFiles", m_file1.Text, m_file2.Text);
+				strMsg = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgDiffFiles", m_file1.Text, m_file2.Text);
 			}
 
 			System.Windows.Forms.MessageBox.Show (strMsg, strTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);

@@ -42,7 +42,8 @@ namespace DALDELIO.Windows.Forms
 		{
 			m_txtName.Dock = DockStyle.Fill;
 			m_btnBrowse.Dock = DockStyle.Right;
-			m_btnBrowse.Width = 24;
+			m_btnBrowse.Width = 30;
+			m_btnBrowse.Font = new System.Drawing.Font(this.Font.FontFamily, 6);
 			m_btnBrowse.Text = "...";
 			m_btnBrowse.Click += new EventHandler(OnBrowseClick);
 			this.Controls.Add(m_txtName);
