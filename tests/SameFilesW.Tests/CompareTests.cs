@@ -8,7 +8,7 @@ namespace Shell.NET.SameFilesW.Tests
 	public class CompareTests
 	{
 		/// <summary>
-		/// Search says identical or different, and lists the different files.
+		/// Search says identical or different, lists the different files, and shows the statistics.
 		/// </summary>
 		[Fact]
 		public void SearchSaysIdenticalOrDifferent()
@@ -19,9 +19,9 @@ namespace Shell.NET.SameFilesW.Tests
 			using (TestForm form = new TestForm())
 			{
 				form.Show();
-				Assert.StartsWith("The files '" + one + "' and '" + same + "' are identical.|", form.Search(one, same));
+				Assert.Equal("The files '" + one + "' and '" + same + "' are identical.|1 1 0 ", form.Search(one, same));
 				Assert.Equal("", form.Lines());
-				Assert.StartsWith("The files '" + one + "' and '" + upper + "' are different.|", form.Search(one, upper));
+				Assert.Equal("The files '" + one + "' and '" + upper + "' are different.|1 0 1 ", form.Search(one, upper));
 				Assert.Equal("Files '" + one + "' and '" + upper + "' are different.\n", form.Lines());
 			}
 		}

@@ -23,17 +23,45 @@ namespace Shell.NET.SameFilesW.Tests
 		private string m_dialogs;
 
 		/// <summary>
-		/// Constructor: the store of the options lives under the test folder.
+		/// True to click Stop when the engine starts reading a file.
 		/// </summary>
-		public TestForm() : base(NewConfig(), null) {}
+		public bool StopOnRead;
 
 		/// <summary>
-		/// A configuration stored under the test folder.
+		/// Constructor, with a new store of the options.
 		/// </summary>
-		private static AppConfig NewConfig()
+		public TestForm() : this(Path.GetRandomFileName()) {}
+
+		/// <summary>
+		/// Constructor, with the store of the options in a folder under the test folder.
+		/// </summary>
+		public TestForm(string store) : base(NewConfig(store), null) {}
+
+		/// <summary>
+		/// A configuration stored in a folder under the test folder.
+		/// </summary>
+		private static AppConfig NewConfig(string store)
 		{
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, store));
 			return new AppConfig("SameFilesW");
+		}
+
+		/// <summary>
+		/// Set up the engine, and click Stop as it reads when StopOnRead.
+		/// </summary>
+		protected override void SetupEngine()
+		{
+			base.SetupEngine();
+			if (StopOnRead)
+				m_engine.OnCurrentFile += new ScannerEngine.CurrentFile(OnRead);
+		}
+
+		/// <summary>
+		/// Click Stop.
+		/// </summary>
+		private void OnRead(string name)
+		{
+			m_btnStop.PerformClick();
 		}
 
 		/// <summary>

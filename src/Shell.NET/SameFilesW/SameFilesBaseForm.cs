@@ -353,6 +353,14 @@ namespace Shell.NET.SameFilesW
 		}
 
 		/// <summary>
+		/// Report the statistics of the search.
+		/// </summary>
+		protected override void ReportStats()
+		{
+			new StatsForm().ReportStats((SameFilesEngine)m_engine);
+		}
+
+		/// <summary>
 		/// Event handler for identical files found.
 		/// </summary>
 		/// <param name="name1">Name of a file.</param>

@@ -1,6 +1,5 @@
 // Stand-in for DALDELIO.Text.TextLineComparer of the DALDELIO library: only the members SameFilesW calls.
 using System;
-using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace DALDELIO.Text
@@ -71,7 +70,7 @@ namespace DALDELIO.Text
 		/// <returns>Zero when the lines are equal under the options.</returns>
 		public int Compare(string line1, string line2)
 		{
-			return String.Compare(Prepare(line1), Prepare(line2), m_ignoreCase, CultureInfo.InvariantCulture);
+			return String.Compare(Prepare(line1), Prepare(line2), m_ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
 		}
 
 		/// <summary>
