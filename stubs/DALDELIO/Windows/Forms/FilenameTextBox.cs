@@ -77,8 +77,9 @@ namespace DALDELIO.Windows.Forms
 			set
 			{
 				m_tooltip = value;
-				m_toolTip.SetToolTip(m_txtName, Localizer.GetString(value));
-				m_toolTip.SetToolTip(m_btnBrowse, Localizer.GetString(value));
+				string text = Localizer.GetString(value);
+				m_toolTip.SetToolTip(m_txtName, text);
+				m_toolTip.SetToolTip(m_btnBrowse, text);
 			}
 		}
 
