@@ -7,7 +7,7 @@ namespace Shell.NET.SameFilesW
 		private DALDELIO.Windows.Forms.FilenameTextBox m_file2;
 		private DALDELIO.Windows.Forms.FilenameTextBox m_file1;
 
-		public AppForm () : this ((DALDELIO.App.AppConfig)null, (DALDELIO.App.CmdLineApp)null) {}
+		public AppForm () : this (null, null) {}
 		public AppForm (DALDELIO.App.AppConfig config, DALDELIO.App.CmdLineApp app) : base(config, app)
 		{
 			InitializeComponent();
@@ -19,17 +19,13 @@ namespace Shell.NET.SameFilesW
 		{
 			this.SetupEngine();
 
-			Shell.NET.Core.Engines.SameFilesEngine  engine;
-
-			engine = (Shell.NET.Core.Engines.SameFilesEngine)m_engine;
+			Shell.NET.Core.Engines.SameFilesEngine engine = (Shell.NET.Core.Engines.SameFilesEngine)m_engine;
 
 			// Clear list
 			m_listResults.Clear();
 
-			string  strTitle;
-			string  strMsg;
-
-			strTitle = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFilesTitle");
+			string strTitle = DALDELIO.Shared.Localizer.GetString ("Shell.NET.SameFilesW.AppForm.msgSameFilesTitle");
+			string strMsg;
 
 			if (engine.SameFiles (m_file1.Text, m_file2.Text))
 			{
@@ -230,5 +226,5 @@ namespace Shell.NET.SameFilesW
 
 		}
 		#endregion
-   }
+	}
 }
